@@ -33,10 +33,18 @@ namespace Pritabex.XCad.Examples.SwTaskPaneAddIn
                     UserDataFolder = Path.Combine(Path.GetTempPath(), "WebView2Cache")
                 };
 
-                await webView.EnsureCoreWebView2Async(null);
-                // CoreWebView2 is null until the await completes, so the bridge can only be added
-                // afterwards.
-                webView.CoreWebView2.AddHostObjectToScript("bridge", new JavaScriptBridge());
+                try
+                {
+                    await webView.EnsureCoreWebView2Async(null);
+                    // CoreWebView2 is null until the await completes, so the bridge can only be added
+                    // afterwards.
+                    webView.CoreWebView2.AddHostObjectToScript("bridge", new JavaScriptBridge());
+                }
+                catch (Exception ex)
+                {
+                    // Escaping this async void method would end the host process.
+                    MessageBox.Show(ex.Message);
+                }
             }
             
         }
